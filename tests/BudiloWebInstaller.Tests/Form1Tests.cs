@@ -22,7 +22,7 @@ namespace BudiloWebInstaller {
 		}
 
 		static string NewFolder() {
-			return Path.Combine(Path.GetTempPath(),Guid.NewGuid().ToString(),"Budilo");
+			return Path.Combine(Path.GetTempPath(),Guid.NewGuid().ToString(),"Budilo Notes");
 		}
 
 		[Fact]
@@ -66,7 +66,7 @@ namespace BudiloWebInstaller {
 			for(int i=0;i<files.Length;i++) {
 				Assert.Equal(File.ReadAllBytes(Server+served[i]),File.ReadAllBytes(Path.Combine(path,files[i])));
 			}
-			string exe=path+"\\budilo.exe";
+			string exe="\""+path+"\\budilo.exe\"";
 			Assert.Equal(exe,Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run").GetValue("Budilo"));
 			foreach(string menu in new[] {"*\\Shell\\Budilo","DesktopBackground\\Shell\\Budilo","Directory\\Background\\Shell\\Budilo"}) {
 				RegistryKey key=Registry.ClassesRoot.OpenSubKey(menu);
