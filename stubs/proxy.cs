@@ -1,5 +1,4 @@
 // Stand-in for the network between the installer and fendemex.example: a proxy on the port in args[0] that passes each CONNECT to the TLS server on args[1].
-using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -9,10 +8,11 @@ using System.Threading.Tasks;
 class Proxy {
 	static void Main(string[] args) {
 		TcpListener listener=new TcpListener(IPAddress.Loopback,int.Parse(args[0]));
+		int port=int.Parse(args[1]);
 		listener.Start();
 		while(true) {
 			TcpClient client=listener.AcceptTcpClient();
-			new Thread(()=>Pass(client,int.Parse(args[1]))).Start();
+			new Thread(()=>Pass(client,port)).Start();
 		}
 	}
 
